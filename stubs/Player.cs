@@ -87,18 +87,7 @@ namespace UnityEngine
                 if (!c.owner.dying)
                     Resume(c.owner, c.routine);
             }
-            foreach (Object obj in destroyQueue)
-            {
-                if (obj is GameObject gameObject)
-                {
-                    gameObject.transform.parent = null;
-                    roots.Remove(gameObject);
-                    Kill(gameObject);
-                }
-                else if (obj is Component component)
-                    component.gameObject.components.Remove(component);
-            }
-            destroyQueue.Clear();
+            Flush();
             if (pending != null)
                 Load(pending.Value);
         }
@@ -126,6 +115,7 @@ namespace UnityEngine
             foreach (GameObject gameObject in roots.Except(kept).ToList())
                 Awaken(gameObject);
             StartDue();
+            Flush();
             Out.WriteLine($"Loaded level {index} ({levels[index].name})");
         }
 
@@ -139,6 +129,22 @@ namespace UnityEngine
                     Call(behaviour, "Start");
                 }
             }
+        }
+
+        static void Flush()
+        {
+            foreach (Object obj in destroyQueue)
+            {
+                if (obj is GameObject gameObject)
+                {
+                    gameObject.transform.parent = null;
+                    roots.Remove(gameObject);
+                    Kill(gameObject);
+                }
+                else if (obj is Component component)
+                    component.gameObject.components.Remove(component);
+            }
+            destroyQueue.Clear();
         }
 
         static List<Behaviour> Behaviours() => Active().SelectMany(o => o.components).OfType<Behaviour>().ToList();
