@@ -171,6 +171,8 @@ public class Scene2 : MonoBehaviour {
 	IEnumerator chocolate_particle_stop(){
 		yield return new WaitForSeconds(3.0f);
 		GameObject.Find("Chocolate_Particle").GetComponent<ParticleSystem>().Stop();
+		// Stopping both tweens of the shaking loop lets the exit move below take hold.
+		iTween.Stop(GameObject.Find("Chocolate_plate"));
 		yield return new WaitForSeconds(0.5f);
 		iTween.MoveTo(GameObject.Find("Chocolate_plate"), iTween.Hash("x", -10f));
 		egg_scale();
@@ -178,7 +180,7 @@ public class Scene2 : MonoBehaviour {
 
 	/// <summary>
 	/// chocolate_animation1 and chocolate_animation2 call each other through oncomplete. This
-	/// shakes the plate back and forth in a loop with no exit of its own.
+	/// shakes the plate back and forth in a loop until chocolate_particle_stop stops it.
 	/// </summary>
 	void chocolate_animation1(){
 		iTween.MoveTo(GameObject.Find("Chocolate_plate"), iTween.Hash("y", 1.69f));

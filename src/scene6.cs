@@ -10,7 +10,7 @@ public class Scene6 : MonoBehaviour
 		// Strips dragging and colliders from the carried-over toppings so the finished cookie
 		// can't be changed. The cookie is then parented under this screen's root.
 		for (int i=0; i<GameObject.Find("Topping").transform.childCount; i++) {
-			Destroy(GameObject.Find("Topping").transform.GetChild(i).GetComponent<Drag2>());
+			Destroy(GameObject.Find("Topping").transform.GetChild(i).GetComponent<Drag3>());
 			Destroy(GameObject.Find("Topping").transform.GetChild(i).GetComponent<BoxCollider>());
 		}
 		GameObject.Find("Cookie_Ready").transform.parent = GameObject.Find ("SceneNo6").transform;
