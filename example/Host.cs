@@ -82,7 +82,8 @@ public class Host
             target.SendMessage("OnMouseDown");
             for (int i = 1; i <= 10; i++)
             {
-                Input.mousePosition = new Vector3(start.x + (x - start.x) * i / 10f, start.y + (y - start.y) * i / 10f, 0f);
+                float t = i / 10f;
+                Input.mousePosition = new Vector3(start.x * (1f - t) + x * t, start.y * (1f - t) + y * t, 0f);
                 target.SendMessage("OnMouseDrag");
                 Player.Frame();
             }
