@@ -114,9 +114,9 @@ namespace UnityEngine
             loading = false;
             foreach (GameObject gameObject in roots.Except(kept).ToList())
                 Awaken(gameObject);
+            Out.WriteLine($"Loaded level {index} ({levels[index].name})");
             StartDue();
             Flush();
-            Out.WriteLine($"Loaded level {index} ({levels[index].name})");
         }
 
         static void StartDue()

@@ -169,11 +169,7 @@ namespace UnityEngine
         public string name => gameObject.name;
         internal bool dying;
 
-        public string tag
-        {
-            get => gameObject.tag;
-            set => gameObject.tag = value;
-        }
+        public string tag => gameObject.tag;
 
         public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
 

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -67,6 +68,8 @@ public class Game
     }
 
     public static GameObject Find(string name) => GameObject.Find(name);
+
+    public static Transform[] Children(string name) => Enumerable.Range(0, Find(name).transform.childCount).Select(Find(name).transform.GetChild).ToArray();
 
     public static Vector3 Position(string name) => Find(name).transform.position;
 

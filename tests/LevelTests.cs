@@ -5,8 +5,6 @@ using static Game;
 
 public class LevelTests
 {
-    static Transform[] Children(string name) => Enumerable.Range(0, Find(name).transform.childCount).Select(Find(name).transform.GetChild).ToArray();
-
     [Fact]
     public void ACookiePickStoresTheChoiceLocksThePicksShowsAnAdAndOpensNext()
     {
@@ -126,7 +124,7 @@ public class DecoratingTests
 {
     static readonly string[] Panels = { "Star_Panel", "Round_Panel", "Cat_Panel", "Beer_Panel", "Cartoon_Panel", "Topping_Panel", "Plate_Panel" };
 
-    static string[] Names(string holder) => Enumerable.Range(0, Find(holder).transform.childCount).Select(i => Find(holder).transform.GetChild(i).name).ToArray();
+    static string[] Names(string holder) => Children(holder).Select(t => t.name).ToArray();
 
     [Fact]
     public void TheChosenCookieShowsEachPanelButtonShowsItsPanelAloneAndAPlateButtonSetsThePlate()
