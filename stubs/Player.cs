@@ -153,7 +153,6 @@ namespace UnityEngine
 
         static void Kill(GameObject gameObject)
         {
-            gameObject.destroyed = true;
             foreach (Component component in gameObject.components)
                 component.dying = true;
             foreach (Transform child in gameObject.transform.children)

@@ -101,7 +101,7 @@ namespace UnityEngine
         public bool activeSelf = true;
         public readonly Transform transform;
         internal readonly List<Component> components = new List<Component>();
-        internal bool keepOnLoad, destroyed;
+        internal bool keepOnLoad;
 
         /// <summary>
         /// A new object stands at the root of the loaded level.
