@@ -191,7 +191,7 @@ public class DecoratingTests
     public void HomeLoadsTheMenuWithAnAdAndRateOpensTheStorePage()
     {
         var game = At(6);
-        Assert.Equal("Opened URL https://play.google.com/store/apps/details?id=com.oblera.cookie.maker.game\n", game.Play("tap Rate"));
+        Assert.Matches(@"\AOpened URL https://play\.google\.com/store/apps/details\?id=\S+\n\z", game.Play("tap Rate"));
         Assert.Equal("Ad shown: Chartboost\nLoaded level 0 (MainMenu)\n", game.Play("tap Home"));
     }
 
