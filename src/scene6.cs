@@ -39,13 +39,14 @@ public class Scene6 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// After 0.5 s, removes the carried cookie and resets GameManager's a to 0.
+	/// Removes the carried cookie and resets GameManager's a to 0 before the wait, since the level
+	/// load that its callers ask for ends this coroutine at the end of the frame.
 	/// </summary>
 	IEnumerator wait1 ()
 	{
-		yield return new WaitForSeconds (.5f);
 		Destroy (GameObject.Find ("Cookie_Ready"));
 		GameManager.Instance.a = 0;
+		yield return new WaitForSeconds (.5f);
 	}
 	void rate_btn ()
 	{

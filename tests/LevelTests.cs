@@ -185,6 +185,7 @@ public class DecoratingTests
         Assert.Equal(topping, Position("Cherry"));
         Assert.Contains("Loaded level 1 (Scene1)", game.Play("tap Replay"));
         Assert.Null(Find("Cookie_Ready"));
+        Assert.Equal(0, GameManager.Instance.a);
     }
 
     [Fact]
@@ -193,6 +194,7 @@ public class DecoratingTests
         var game = At(6);
         Assert.Matches(@"\AOpened URL https://play\.google\.com/store/apps/details\?id=\S+\n\z", game.Play("tap Rate"));
         Assert.Equal("Ad shown: Chartboost\nLoaded level 0 (MainMenu)\n", game.Play("tap Home"));
+        Assert.Equal(0, GameManager.Instance.a);
     }
 
     [Fact]
