@@ -4,15 +4,18 @@ using UnityEngine;
 
 public class SlideEffect : MonoBehaviour
 {
-    private float angle;
-    private float time;
-    private float speed;
-    private string axis;
+    public float angle;
+    public float time;
+    public float speed;
+    public string axis;
     /// <summary>
     /// This flag is shared by all instances. It stays true until a slide starts and is set back by
     /// rotateDone.
     /// </summary>
     public static bool isSlideEffectDone = true;
+    public SlideEffect()
+    {
+    }
     public SlideEffect(float angle, float time, float speed, string axis)
     {
         this.angle = angle;
@@ -24,13 +27,14 @@ public class SlideEffect : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-
+        StartCoroutine(slideEffect(angle, time, speed, axis));
     }
 
 
     /// <summary>
     /// The coroutine clears the flag, waits 0.5 s, and starts the rotation on the named axis. It
-    /// then waits the given time and removes this component.
+    /// then waits until rotateDone has set the flag back and removes this component, so that
+    /// rotateDone still has a receiver when a given speed makes the rotation outlast the given time.
     /// </summary>
     IEnumerator slideEffect(float angle, float time, float speed, string axis)
     {
@@ -41,7 +45,8 @@ public class SlideEffect : MonoBehaviour
 
         iTween.RotateTo(gameObject, iTween.Hash(axis, angle, "time", time, "speed", speed, "onComplete", "rotateDone", "onCompleteTarget", gameObject));
 
-        yield return new WaitForSeconds(time);
+        while (!SlideEffect.isSlideEffectDone)
+            yield return null;
 
         Destroy(gameObject.GetComponent<SlideEffect>());
 
