@@ -70,6 +70,7 @@ public class Drag : MonoBehaviour
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
             Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            gameObject.GetComponent<tk2dSprite>().SortingOrder = 10;
 
         }
         if (transform.name == "Chocolate_plate")

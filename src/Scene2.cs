@@ -364,6 +364,7 @@ public class Scene2 : MonoBehaviour {
 			butter_anim.GetComponent<tk2dSpriteAnimator>().Play();
 			yield return new WaitForSeconds(3.5f);
 			butter_anim.GetComponent<tk2dSpriteAnimator>().Stop();
+			GameObject.Find("Mixer_Sound").GetComponent<AudioSource>().Stop();
 			GameObject.Find("Mixer").GetComponent<iTween>().enabled = false;
 			GameObject.Find("Mixer").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Mixer").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("mixer-1"));
 			yield return new WaitForSeconds(1.0f);

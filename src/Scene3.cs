@@ -449,7 +449,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
 				}
 				
@@ -459,7 +459,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
 				}
 				
@@ -469,7 +469,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
 				}
 				
@@ -492,7 +492,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(round_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
 				}
 				
@@ -502,7 +502,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
 				}
 				
@@ -512,7 +512,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
 				}
 				
@@ -540,7 +540,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
 				}
 				
@@ -550,7 +550,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
 				}
 				
@@ -560,7 +560,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
 				}
 				
@@ -583,7 +583,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(cat_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
 				}
 				
@@ -593,7 +593,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
 				}
 				
@@ -603,7 +603,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
 				}
 				
@@ -631,7 +631,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
 				}
 				
@@ -641,7 +641,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
 				}
 				
@@ -651,7 +651,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
 				}
 				
@@ -674,7 +674,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(beer_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
 				}
 				
@@ -684,7 +684,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
 				}
 				
@@ -694,7 +694,7 @@ public class Scene3 : MonoBehaviour
 					choc_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
-					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
+					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
 				}
 				
