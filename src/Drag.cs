@@ -26,7 +26,7 @@ public class Drag : MonoBehaviour
     /// drops z, so a released item returns at z 0.
     /// </summary>
     public static Vector2 setPosOnUP;
-    private GameObject Objectname;
+    private GameObject sceneObject;
     #endregion VARIABLES
 
     #region UNITY_CALLBACKS
@@ -35,8 +35,8 @@ public class Drag : MonoBehaviour
     {
 
         // The object is matched by exact name, including the capital NO. If it is absent,
-        // Objectname stays null and every scene call below throws.
-        Objectname = GameObject.Find("SceneNO2");
+        // sceneObject stays null and every scene call below throws.
+        sceneObject = GameObject.Find("SceneNO2");
 
     }
 
@@ -53,14 +53,14 @@ public class Drag : MonoBehaviour
             // Pressing stops the item's idle pulse. SortingOrder 10 draws the held item above the
             // others, and release puts it back at 3.
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
             gameObject.GetComponent<tk2dSprite>().SortingOrder = 10;
 
         }
         if (transform.name == "Water_Bottle")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
             gameObject.GetComponent<tk2dSprite>().SortingOrder = 10;
             // The bottle shows water-bottle-2 while held and water-bottle-1 after release; both
             // names must exist in its sprite collection.
@@ -69,31 +69,31 @@ public class Drag : MonoBehaviour
         if (transform.name == "Sugar")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
             gameObject.GetComponent<tk2dSprite>().SortingOrder = 10;
 
         }
         if (transform.name == "Chocolate_plate")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
         }
         if (transform.name == "Butter_plate")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
 
         }
         if (transform.name == "Salt")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
 
         }
         if (transform.name == "Egg")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
 
         }
         // Mixer and Spoon act as a pair. Pressing either stops the pulse on both, and releasing
@@ -101,16 +101,16 @@ public class Drag : MonoBehaviour
         if (transform.name == "Mixer")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(GameObject.Find("Spoon"));
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(GameObject.Find("Spoon"));
             gameObject.GetComponent<tk2dSprite>().SetSprite(gameObject.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("mixer-1"));
 
         }
         // Unlike the other items, the spoon plays no click sound.
         if (transform.name == "Spoon")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
-            Objectname.GetComponent<Scene2>().Scalebuttoneffectdestroy(GameObject.Find("Mixer"));
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffectdestroy(GameObject.Find("Mixer"));
         }
         if (ActionDownEvent != null)
         {
@@ -140,8 +140,8 @@ public class Drag : MonoBehaviour
                         if (transform.position.y > -1.07f)
                         {
 
-                            Objectname.GetComponent<Scene2>().flour_drag();
-                            Objectname.GetComponent<Scene2>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene2>().flour_drag();
+                            sceneObject.GetComponent<Scene2>().dragdestroy(gameObject);
 
                         }
 
@@ -166,8 +166,8 @@ public class Drag : MonoBehaviour
                         if (transform.position.y > -1.07f)
                         {
 
-                            Objectname.GetComponent<Scene2>().water_drag();
-                            Objectname.GetComponent<Scene2>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene2>().water_drag();
+                            sceneObject.GetComponent<Scene2>().dragdestroy(gameObject);
 
                         }
 
@@ -193,8 +193,8 @@ public class Drag : MonoBehaviour
                         if (transform.position.y > -1.07f)
                         {
 
-                            Objectname.GetComponent<Scene2>().sugar_drag();
-                            Objectname.GetComponent<Scene2>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene2>().sugar_drag();
+                            sceneObject.GetComponent<Scene2>().dragdestroy(gameObject);
 
                         }
 
@@ -219,8 +219,8 @@ public class Drag : MonoBehaviour
                         if (transform.position.y > -1.07f)
                         {
 
-                            Objectname.GetComponent<Scene2>().chocolate_drag();
-                            Objectname.GetComponent<Scene2>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene2>().chocolate_drag();
+                            sceneObject.GetComponent<Scene2>().dragdestroy(gameObject);
 
                         }
 
@@ -248,8 +248,8 @@ public class Drag : MonoBehaviour
                         if (transform.position.y > -0.14f)
                         {
 
-                            Objectname.GetComponent<Scene2>().butter_drag();
-                            Objectname.GetComponent<Scene2>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene2>().butter_drag();
+                            sceneObject.GetComponent<Scene2>().dragdestroy(gameObject);
 
                         }
 
@@ -274,8 +274,8 @@ public class Drag : MonoBehaviour
                         if (transform.position.y > 0.19f)
                         {
 
-                            Objectname.GetComponent<Scene2>().salt_drag();
-                            Objectname.GetComponent<Scene2>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene2>().salt_drag();
+                            sceneObject.GetComponent<Scene2>().dragdestroy(gameObject);
 
                         }
                     }
@@ -297,8 +297,8 @@ public class Drag : MonoBehaviour
                         if (transform.position.y > -0.26f)
                         {
 
-                            Objectname.GetComponent<Scene2>().egg_drag();
-                            Objectname.GetComponent<Scene2>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene2>().egg_drag();
+                            sceneObject.GetComponent<Scene2>().dragdestroy(gameObject);
 
                         }
                     }
@@ -323,8 +323,8 @@ public class Drag : MonoBehaviour
                             // The sprite switches to mixer-2 before mixer_drag runs, so the scene
                             // reacts with the landing sprite already shown.
                             gameObject.GetComponent<tk2dSprite>().SetSprite(gameObject.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("mixer-2"));
-                            Objectname.GetComponent<Scene2>().mixer_drag();
-                            Objectname.GetComponent<Scene2>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene2>().mixer_drag();
+                            sceneObject.GetComponent<Scene2>().dragdestroy(gameObject);
 
                         }
 
@@ -350,48 +350,48 @@ public class Drag : MonoBehaviour
 
         if (transform.name == "Flour")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
             // This restores the resting order set on press; only flour, water and sugar change it.
             gameObject.GetComponent<tk2dSprite>().SortingOrder = 3;
         }
         if (transform.name == "Water_Bottle")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
             gameObject.GetComponent<tk2dSprite>().SortingOrder = 3;
             gameObject.GetComponent<tk2dSprite>().SetSprite(gameObject.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("water-bottle-1"));
         }
         if (transform.name == "Sugar")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
             gameObject.GetComponent<tk2dSprite>().SortingOrder = 3;
         }
         if (transform.name == "Chocolate_plate")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
         }
         if (transform.name == "Butter_plate")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
         }
         if (transform.name == "Salt")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
         }
         if (transform.name == "Egg")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
         }
         if (transform.name == "Mixer")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(GameObject.Find("Spoon"));
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(GameObject.Find("Spoon"));
             gameObject.GetComponent<tk2dSprite>().SetSprite(gameObject.GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("mixer"));
 
         }
         if (transform.name == "Spoon")
         {
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
-            Objectname.GetComponent<Scene2>().Scalebuttoneffect(GameObject.Find("Mixer"));
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene2>().Scalebuttoneffect(GameObject.Find("Mixer"));
         }
 
         if (ActionUpEvent != null)

@@ -21,7 +21,7 @@ public class Drag1 : MonoBehaviour
     /// into a Vector2 drops z.
     /// </summary>
     public static Vector2 setPosOnUP;
-    private GameObject Objectname;
+    private GameObject sceneObject;
 
     #endregion VARIABLES
 
@@ -32,9 +32,9 @@ public class Drag1 : MonoBehaviour
     private void Awake()
     {
 
-        // Note the lower-case "No", unlike scene 2. A missing object leaves Objectname null, and
+        // Note the lower-case "No", unlike scene 2. A missing object leaves sceneObject null, and
         // the later scene calls throw.
-        Objectname = GameObject.Find("SceneNo3");
+        sceneObject = GameObject.Find("SceneNo3");
 
     }
 
@@ -50,31 +50,31 @@ public class Drag1 : MonoBehaviour
         if (transform.name == "Roller")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
 
         }
         if (transform.name == "Star")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
 
         }
         if (transform.name == "Round")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
 
         }
         if (transform.name == "Cat")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
 
         }
         if (transform.name == "Beer")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffectdestroy(gameObject);
 
         }
         if (ActionDownEvent != null)
@@ -105,8 +105,8 @@ public class Drag1 : MonoBehaviour
                         if (transform.position.y > -2.18f)
                         {
 
-                            Objectname.GetComponent<Scene3>().roller_drag();
-                            Objectname.GetComponent<Scene3>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene3>().roller_drag();
+                            sceneObject.GetComponent<Scene3>().dragdestroy(gameObject);
 
                         }
                     }
@@ -130,8 +130,8 @@ public class Drag1 : MonoBehaviour
                         if (transform.position.y > -3.46f)
                         {
 
-                            Objectname.GetComponent<Scene3>().star_drag();
-                            Objectname.GetComponent<Scene3>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene3>().star_drag();
+                            sceneObject.GetComponent<Scene3>().dragdestroy(gameObject);
 
                         }
                     }
@@ -153,8 +153,8 @@ public class Drag1 : MonoBehaviour
                         if (transform.position.y > -3.46f)
                         {
 
-                            Objectname.GetComponent<Scene3>().star_drag();
-                            Objectname.GetComponent<Scene3>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene3>().star_drag();
+                            sceneObject.GetComponent<Scene3>().dragdestroy(gameObject);
 
                         }
                     }
@@ -176,8 +176,8 @@ public class Drag1 : MonoBehaviour
                         if (transform.position.y > -3.46f)
                         {
 
-                            Objectname.GetComponent<Scene3>().star_drag();
-                            Objectname.GetComponent<Scene3>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene3>().star_drag();
+                            sceneObject.GetComponent<Scene3>().dragdestroy(gameObject);
 
                         }
                     }
@@ -199,8 +199,8 @@ public class Drag1 : MonoBehaviour
                         if (transform.position.y > -3.46f)
                         {
 
-                            Objectname.GetComponent<Scene3>().star_drag();
-                            Objectname.GetComponent<Scene3>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene3>().star_drag();
+                            sceneObject.GetComponent<Scene3>().dragdestroy(gameObject);
 
                         }
                     }
@@ -224,27 +224,27 @@ public class Drag1 : MonoBehaviour
         if (transform.name == "Roller")
         {
             
-            Objectname.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
         }
         if (transform.name == "Star")
         {
             
-            Objectname.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
         }
         if (transform.name == "Round")
         {
             
-            Objectname.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
         }
         if (transform.name == "Cat")
         {
             
-            Objectname.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
         }
         if (transform.name == "Beer")
         {
             
-            Objectname.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene3>().Scalebuttoneffect(gameObject);
         }
 
         if (ActionUpEvent != null)

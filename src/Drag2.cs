@@ -16,7 +16,7 @@ public class Drag2 : MonoBehaviour
     private Vector3 offset;
 
     public static Vector2 setPosOnUP;
-    private GameObject Objectname;
+    private GameObject sceneObject;
     #endregion VARIABLES
 
 
@@ -28,7 +28,7 @@ public class Drag2 : MonoBehaviour
 
         // The object is matched by the exact name SceneNo4; if it is absent, the scene calls below
         // throw.
-        Objectname = GameObject.Find("SceneNo4");
+        sceneObject = GameObject.Find("SceneNo4");
 
     }
 
@@ -40,7 +40,7 @@ public class Drag2 : MonoBehaviour
         if (transform.name == "Tray")
         {
             GameObject.Find("Button_Sound").GetComponent<AudioSource>().Play();
-            Objectname.GetComponent<Scene4>().Scalebuttoneffectdestroy(gameObject);
+            sceneObject.GetComponent<Scene4>().Scalebuttoneffectdestroy(gameObject);
 
         }
         if (ActionDownEvent != null)
@@ -73,8 +73,8 @@ public class Drag2 : MonoBehaviour
                         {
 
                             Debug.Log("Inside rect");
-                            Objectname.GetComponent<Scene4>().tray_drag();
-                            Objectname.GetComponent<Scene4>().dragdestroy(gameObject);
+                            sceneObject.GetComponent<Scene4>().tray_drag();
+                            sceneObject.GetComponent<Scene4>().dragdestroy(gameObject);
 
                         }
                     }
@@ -97,7 +97,7 @@ public class Drag2 : MonoBehaviour
         if (transform.name == "Tray")
         {
 
-            Objectname.GetComponent<Scene4>().Scalebuttoneffect(gameObject);
+            sceneObject.GetComponent<Scene4>().Scalebuttoneffect(gameObject);
         }
       
 

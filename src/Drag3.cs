@@ -17,7 +17,7 @@ public class Drag3 : MonoBehaviour
     private Vector3 offset;
 
     public static Vector2 setPosOnUP;
-    private GameObject Objectname;
+    private GameObject sceneObject;
     #endregion VARIABLES
 
 
