@@ -355,7 +355,7 @@ public class Scene3 : MonoBehaviour
 					// Every cookie is put under Chocolate_Shapes, whichever dough was chosen. The
 					// cutter's localPosition and the cookie's world position differ a little for
 					// each slot.
-					choc_shape=Instantiate(star_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(star_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
@@ -365,7 +365,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(star_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(star_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
@@ -375,7 +375,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(star_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(star_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
@@ -385,7 +385,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{				
 					GameObject.Find("Star").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(star_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(star_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", -10f));
@@ -398,7 +398,7 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(star_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(star_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
@@ -408,7 +408,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(star_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(star_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
@@ -418,7 +418,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(star_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(star_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
@@ -428,7 +428,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(star_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(star_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", -10f));
@@ -446,7 +446,7 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
@@ -456,7 +456,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
@@ -466,7 +466,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
@@ -476,7 +476,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -10f));
@@ -489,7 +489,7 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(round_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(round_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
@@ -499,7 +499,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
@@ -509,7 +509,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
@@ -519,7 +519,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(round_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(round_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -10f));
@@ -537,7 +537,7 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
@@ -547,7 +547,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
@@ -557,7 +557,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
@@ -567,7 +567,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -10f));
@@ -580,7 +580,7 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(cat_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(cat_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
@@ -590,7 +590,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
@@ -600,7 +600,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
@@ -610,7 +610,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(cat_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(cat_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -10f));
@@ -628,7 +628,7 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
@@ -638,7 +638,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
@@ -648,7 +648,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
@@ -658,7 +658,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", -10f));
@@ -671,7 +671,7 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(beer_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(beer_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
@@ -681,7 +681,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
@@ -691,7 +691,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
@@ -701,7 +701,7 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(beer_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity) as GameObject;
+					choc_shape=Instantiate(beer_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
 					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", -10f));

@@ -79,57 +79,57 @@ public class Scene4 : MonoBehaviour
 				// Four cookies are placed at half scale in world space and then parented to Tray
 				// so they move with it. Parenting after placing keeps their world positions. The
 				// same four slots are reused per shape, with small offsets for the shape.
-				prefab_holder = Instantiate (star_chocolate_prefab, new Vector3(0.273637f, 2.773643f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (star_chocolate_prefab, new Vector3(0.273637f, 2.773643f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f, 0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 
-				prefab_holder = Instantiate (star_chocolate_prefab, new Vector3(-1.034553f, 2.750456f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (star_chocolate_prefab, new Vector3(-1.034553f, 2.750456f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (star_chocolate_prefab, new Vector3(-0.3968523f, 2.242274f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (star_chocolate_prefab, new Vector3(-0.3968523f, 2.242274f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (star_chocolate_prefab, new Vector3(1.049969f, 2.33f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (star_chocolate_prefab, new Vector3(1.049969f, 2.33f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;}
 			else if (GameManager.Instance.shape_selection == 2){
-				prefab_holder = Instantiate (round_chocolate_prefab, new Vector3(0.3290894f, 2.854548f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (round_chocolate_prefab, new Vector3(0.3290894f, 2.854548f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f, 0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (round_chocolate_prefab, new Vector3(-0.9236485f, 2.833179f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (round_chocolate_prefab, new Vector3(-0.9236485f, 2.833179f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (round_chocolate_prefab, new Vector3(-0.3136739f, 2.295452f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (round_chocolate_prefab, new Vector3(-0.3136739f, 2.295452f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (round_chocolate_prefab, new Vector3(1.049969f, 2.355452f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (round_chocolate_prefab, new Vector3(1.049969f, 2.355452f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;}
 			else if (GameManager.Instance.shape_selection == 3){
-				prefab_holder = Instantiate (cat_chocolate_prefab, new Vector3(0.5058808f, 2.826777f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (cat_chocolate_prefab, new Vector3(0.5058808f, 2.826777f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f, 0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (cat_chocolate_prefab, new Vector3(-0.8854881f, 2.796777f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (cat_chocolate_prefab, new Vector3(-0.8854881f, 2.796777f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (cat_chocolate_prefab, new Vector3(-0.2755133f, 2.266777f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (cat_chocolate_prefab, new Vector3(-0.2755133f, 2.266777f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (cat_chocolate_prefab, new Vector3(1.08813f, 2.326777f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (cat_chocolate_prefab, new Vector3(1.08813f, 2.326777f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;}
 			else if (GameManager.Instance.shape_selection == 4){
-				prefab_holder = Instantiate (beer_chocolate_prefab, new Vector3(0.3290894f, 2.801369f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (beer_chocolate_prefab, new Vector3(0.3290894f, 2.801369f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f, 0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 
-				prefab_holder = Instantiate (beer_chocolate_prefab, new Vector3(-1.062279f, 2.805917f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (beer_chocolate_prefab, new Vector3(-1.062279f, 2.805917f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (beer_chocolate_prefab, new Vector3(-0.3136739f, 2.27f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (beer_chocolate_prefab, new Vector3(-0.3136739f, 2.27f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (beer_chocolate_prefab, new Vector3(1.049969f, 2.33f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (beer_chocolate_prefab, new Vector3(1.049969f, 2.33f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;}
 
@@ -141,57 +141,57 @@ public class Scene4 : MonoBehaviour
 		else if (GameManager.Instance.cookie_selection == 2)
 		{
 			if (GameManager.Instance.shape_selection == 1){
-				prefab_holder = Instantiate (star_butter_prefab, new Vector3(0.273637f, 2.773643f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (star_butter_prefab, new Vector3(0.273637f, 2.773643f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f, 0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 				
-				prefab_holder = Instantiate (star_butter_prefab, new Vector3(-1.034553f, 2.750456f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (star_butter_prefab, new Vector3(-1.034553f, 2.750456f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (star_butter_prefab, new Vector3(-0.3968523f, 2.242274f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (star_butter_prefab, new Vector3(-0.3968523f, 2.242274f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (star_butter_prefab, new Vector3(1.049969f, 2.33f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (star_butter_prefab, new Vector3(1.049969f, 2.33f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;}
 			else if (GameManager.Instance.shape_selection == 2){
-				prefab_holder = Instantiate (round_butter_prefab, new Vector3(0.3290894f, 2.854548f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (round_butter_prefab, new Vector3(0.3290894f, 2.854548f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f, 0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (round_butter_prefab, new Vector3(-0.9236485f, 2.833179f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (round_butter_prefab, new Vector3(-0.9236485f, 2.833179f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (round_butter_prefab, new Vector3(-0.3136739f, 2.295452f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (round_butter_prefab, new Vector3(-0.3136739f, 2.295452f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (round_butter_prefab, new Vector3(1.049969f, 2.355452f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (round_butter_prefab, new Vector3(1.049969f, 2.355452f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;}
 			else if (GameManager.Instance.shape_selection == 3){
-				prefab_holder = Instantiate (cat_butter_prefab, new Vector3(0.5058808f, 2.826777f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (cat_butter_prefab, new Vector3(0.5058808f, 2.826777f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f, 0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (cat_butter_prefab, new Vector3(-0.8854881f, 2.796777f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (cat_butter_prefab, new Vector3(-0.8854881f, 2.796777f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (cat_butter_prefab, new Vector3(-0.2755133f, 2.266777f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (cat_butter_prefab, new Vector3(-0.2755133f, 2.266777f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (cat_butter_prefab, new Vector3(1.08813f, 2.326777f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (cat_butter_prefab, new Vector3(1.08813f, 2.326777f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;}
 			else if (GameManager.Instance.shape_selection == 4){
-				prefab_holder = Instantiate (beer_butter_prefab, new Vector3(0.3290894f, 2.801369f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (beer_butter_prefab, new Vector3(0.3290894f, 2.801369f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f, 0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
 				
-				prefab_holder = Instantiate (beer_butter_prefab, new Vector3(-1.062279f, 2.805917f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (beer_butter_prefab, new Vector3(-1.062279f, 2.805917f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (beer_butter_prefab, new Vector3(-0.3136739f, 2.27f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (beer_butter_prefab, new Vector3(-0.3136739f, 2.27f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;
-				prefab_holder = Instantiate (beer_butter_prefab, new Vector3(1.049969f, 2.33f, 0.0f), Quaternion.identity) as GameObject;
+				prefab_holder = Instantiate (beer_butter_prefab, new Vector3(1.049969f, 2.33f, 0.0f), Quaternion.identity);
 				prefab_holder.transform.localScale = new Vector3(0.5f, 0.5f,0.0f);
 				prefab_holder.transform.parent = GameObject.Find("Tray").transform;}
 

@@ -288,7 +288,7 @@ public class Scene5 : MonoBehaviour
 		// to a random spot with x between -1.5 and 1.1.
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = (GameObject)Instantiate (Topping_Array [btn - 1]);
+		Obj_1 = Instantiate (Topping_Array [btn - 1]);
 		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
 		Obj_1.transform.parent = GameObject.Find ("Topping").transform;
 		iTween.MoveTo (Obj_1, iTween.Hash ("x", x, "y",  y, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
@@ -306,7 +306,7 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = (GameObject)Instantiate (cartoon_Array [btn - 1]);
+		Obj_1 = Instantiate (cartoon_Array [btn - 1]);
 		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
 		Obj_1.transform.parent = GameObject.Find ("Cartoon_Holder").transform;
 		// Fixed landing point on the cookie. The move runs from 0.2 s to 0.7 s, and the scale-up
@@ -329,7 +329,7 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = (GameObject)Instantiate (star_Array [btn - 1]);
+		Obj_1 = Instantiate (star_Array [btn - 1]);
 		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
 		Obj_1.transform.parent = GameObject.Find ("Icing").transform;
 		iTween.MoveTo (Obj_1, iTween.Hash ("x", 0.03333952f, "y", -1.133550f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
@@ -345,7 +345,7 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = (GameObject)Instantiate (round_Array [btn - 1]);
+		Obj_1 = Instantiate (round_Array [btn - 1]);
 		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
 		Obj_1.transform.parent = GameObject.Find ("Icing").transform;
 		iTween.MoveTo (Obj_1, iTween.Hash ("x", 0.06667958f, "y", -1.133550f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
@@ -360,7 +360,7 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = (GameObject)Instantiate (cat_Array [btn - 1]);
+		Obj_1 = Instantiate (cat_Array [btn - 1]);
 		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
 		Obj_1.transform.parent = GameObject.Find ("Icing").transform;
 		iTween.MoveTo (Obj_1, iTween.Hash ("x", 0.06667903f, "y", -1.166890f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
@@ -375,7 +375,7 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = (GameObject)Instantiate (beer_Array [btn - 1]);
+		Obj_1 = Instantiate (beer_Array [btn - 1]);
 		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
 		Obj_1.transform.parent = GameObject.Find ("Icing").transform;
 		iTween.MoveTo (Obj_1, iTween.Hash ("x", 0.045295830f, "y", -1.036717f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
