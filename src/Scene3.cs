@@ -14,7 +14,7 @@ public class Scene3 : MonoBehaviour
 	public GameObject butter_mix;
 	public GameObject choc;
 	public GameObject butter;
-	GameObject choc_shape;
+	GameObject cookie_shape;
 
 	public GameObject star_prefab;
 	public GameObject star_butter_prefab;
@@ -78,27 +78,27 @@ public class Scene3 : MonoBehaviour
 	{
 	
 	}
-	int a;
+	int roller_drags;
 	/// <summary>
-	/// The field a counts how many times the roller has been dragged. Drag 0 rolls the dough along
-	/// y and drag 1 rolls it along x; later drags only raise a and do nothing else. The Roller's
+	/// The field roller_drags counts how many times the roller has been dragged. Drag 0 rolls the
+	/// dough along y and drag 1 rolls it along x; later drags only raise the count. The Roller's
 	/// parent space decides where the positions set here land.
 	/// </summary>
 	public void roller_drag()
 	{
-		if(a == 0)
+		if(roller_drags == 0)
 		{
 			GameObject.Find("Roller").transform.localPosition = new Vector3(0,0.04f,0);
 			roller_animation();
 			StartCoroutine(roller_wait());
 		}
-		else if(a == 1)
+		else if(roller_drags == 1)
 		{
 			GameObject.Find("Roller").transform.localPosition = new Vector3(0,0.58f,0);
 			roller_animation();
-			StartCoroutine(roller_wait_agian());
+			StartCoroutine(roller_wait_again());
 		}
-		a = a + 1;
+		roller_drags = roller_drags + 1;
 	}
 	
 	void roller_animation()
@@ -193,7 +193,7 @@ public class Scene3 : MonoBehaviour
 	/// Sets the second pass to stretch the dough on x up to 1.8. The mix object is then swapped for
 	/// the rolled dough object, the Roller is sent off screen, and the cutter popup is shown.
 	/// </summary>
-	IEnumerator roller_wait_agian()
+	IEnumerator roller_wait_again()
 	{
 		yield return new WaitForSeconds (0.2f);
 		if(GameManager.Instance.cookie_selection == 1)
@@ -355,8 +355,8 @@ public class Scene3 : MonoBehaviour
 					// Every cookie is put under Chocolate_Shapes, whichever dough was chosen. The
 					// cutter's localPosition and the cookie's world position differ a little for
 					// each slot.
-					choc_shape=Instantiate(star_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(star_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
 					drag (GameObject.Find ("Star"));
@@ -365,8 +365,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(star_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(star_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
 					drag (GameObject.Find ("Star"));
@@ -375,8 +375,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(star_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(star_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
 					drag (GameObject.Find ("Star"));
@@ -385,11 +385,11 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{				
 					GameObject.Find("Star").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(star_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(star_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", -10f));
-					StartCoroutine(nb());
+					StartCoroutine(next_button_appear());
 				}
 				GameManager.Instance.star_s = GameManager.Instance.star_s + 1;
 			}
@@ -398,8 +398,8 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(star_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(star_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
 					drag (GameObject.Find ("Star"));
@@ -408,8 +408,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(star_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(star_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
 					drag (GameObject.Find ("Star"));
@@ -418,8 +418,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(star_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(star_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", 0.1019039f, "y", 3.616904f));
 					drag (GameObject.Find ("Star"));
@@ -428,11 +428,11 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Star").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(star_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(star_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Star"), iTween.Hash ("x", -10f));
-					StartCoroutine(nb());
+					StartCoroutine(next_button_appear());
 				}
 				
 				GameManager.Instance.star_s = GameManager.Instance.star_s + 1;
@@ -446,8 +446,8 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(round_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
@@ -456,8 +456,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
@@ -466,8 +466,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(round_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
@@ -476,11 +476,11 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(round_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(round_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -10f));
-					StartCoroutine(nb());
+					StartCoroutine(next_button_appear());
 				}
 				GameManager.Instance.star_s = GameManager.Instance.star_s + 1;
 			}
@@ -489,8 +489,8 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(round_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(round_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
@@ -499,8 +499,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
@@ -509,8 +509,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(round_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -0.0369665f, "y", 3.540892f));
 					drag (GameObject.Find ("Round"));
@@ -519,11 +519,11 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Round").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(round_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(round_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Round"), iTween.Hash ("x", -10f));
-					StartCoroutine(nb());
+					StartCoroutine(next_button_appear());
 				}
 				
 				GameManager.Instance.star_s = GameManager.Instance.star_s + 1;
@@ -537,8 +537,8 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
@@ -547,8 +547,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
@@ -557,8 +557,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(cat_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
@@ -567,11 +567,11 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(cat_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -10f));
-					StartCoroutine(nb());
+					StartCoroutine(next_button_appear());
 				}
 				GameManager.Instance.star_s = GameManager.Instance.star_s + 1;
 			}
@@ -580,8 +580,8 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(cat_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(cat_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
@@ -590,8 +590,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
@@ -600,8 +600,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(cat_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -0.03696728f, "y", 3.64907f));
 					drag (GameObject.Find ("Cat"));
@@ -610,11 +610,11 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Cat").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(cat_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(cat_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Cat"), iTween.Hash ("x", -10f));
-					StartCoroutine(nb());
+					StartCoroutine(next_button_appear());
 				}
 				
 				GameManager.Instance.star_s = GameManager.Instance.star_s + 1;
@@ -628,8 +628,8 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
@@ -638,8 +638,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
@@ -648,8 +648,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(beer_chocolate_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
@@ -658,11 +658,11 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(beer_chocolate_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", -10f));
-					StartCoroutine(nb());
+					StartCoroutine(next_button_appear());
 				}
 				GameManager.Instance.star_s = GameManager.Instance.star_s + 1;
 			}
@@ -671,8 +671,8 @@ public class Scene3 : MonoBehaviour
 				if(GameManager.Instance.star_s == 1)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(1.003389f,0.53f,0f);
-					choc_shape=Instantiate(beer_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(beer_butter_prefab,new Vector3(0.9702042f,0.5077926f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
@@ -681,8 +681,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 2)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(-1.12f,0.407619f,0f);
-					choc_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,0.4022266f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
@@ -691,8 +691,8 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 3)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(-1.12f,-1.68f,0f);
-					choc_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(beer_butter_prefab,new Vector3(-1.15f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", 0.03515148f, "y", 3.57695f));
 					drag (GameObject.Find ("Beer"));
@@ -701,11 +701,11 @@ public class Scene3 : MonoBehaviour
 				else if(GameManager.Instance.star_s == 4)
 				{
 					GameObject.Find("Beer").transform.localPosition = new Vector3(1.01f,-1.68f,0f);
-					choc_shape=Instantiate(beer_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
-					choc_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
+					cookie_shape=Instantiate(beer_butter_prefab,new Vector3(0.98f,-1.69f,0f),Quaternion.identity);
+					cookie_shape.transform.parent=GameObject.Find("Chocolate_Shapes").transform;
 					yield return new WaitForSeconds(1f);
 					iTween.MoveTo (GameObject.Find ("Beer"), iTween.Hash ("x", -10f));
-					StartCoroutine(nb());
+					StartCoroutine(next_button_appear());
 				}
 				GameManager.Instance.star_s = GameManager.Instance.star_s + 1;
 			}
@@ -717,7 +717,7 @@ public class Scene3 : MonoBehaviour
 	/// button. The collider is given its size here so the button can be tapped only after it
 	/// appears.
 	/// </summary>
-	IEnumerator nb()
+	IEnumerator next_button_appear()
 	{
 		iTween.ScaleTo (GameObject.Find ("Next_Button"), iTween.Hash ("x", 1f, "y", 1f));
 		GameObject.Find ("Next_Button").GetComponent<BoxCollider> ().size = new Vector3 (- 1.52f, 1.45f, 0f);

@@ -289,10 +289,10 @@ public class Scene4 : MonoBehaviour
 		GameObject.Find ("Oven_Sound").GetComponent<AudioSource> ().Play ();
 		// Runs alongside the 10-second bar: the door sprite changes at 3 s and the cookies turn
 		// baked at 3.5 s, well before the timer ends.
-		StartCoroutine (door_change_agian());
+		StartCoroutine (door_change_again());
 	}
 
-	IEnumerator door_change_agian()
+	IEnumerator door_change_again()
 	{
 		yield return new WaitForSeconds (3.0f);
 	
