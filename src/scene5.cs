@@ -36,7 +36,7 @@ public class Scene5 : MonoBehaviour
 
 	private Vector3 screenPoint;
 	private Vector3 curScreenPoint;
-	private GameObject Obj_1;
+	private GameObject created_obj;
 	private Vector3 offset;
 	int a;
 
@@ -288,10 +288,10 @@ public class Scene5 : MonoBehaviour
 		// to a random spot with x between -1.5 and 1.1.
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = Instantiate (Topping_Array [btn - 1]);
-		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
-		Obj_1.transform.parent = GameObject.Find ("Topping").transform;
-		iTween.MoveTo (Obj_1, iTween.Hash ("x", x, "y",  y, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
+		created_obj = Instantiate (Topping_Array [btn - 1]);
+		created_obj.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
+		created_obj.transform.parent = GameObject.Find ("Topping").transform;
+		iTween.MoveTo (created_obj, iTween.Hash ("x", x, "y",  y, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
 	}
 
 	public void Creat_CartoonObj (int btn)
@@ -306,13 +306,13 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = Instantiate (cartoon_Array [btn - 1]);
-		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
-		Obj_1.transform.parent = GameObject.Find ("Cartoon_Holder").transform;
+		created_obj = Instantiate (cartoon_Array [btn - 1]);
+		created_obj.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
+		created_obj.transform.parent = GameObject.Find ("Cartoon_Holder").transform;
 		// Fixed landing point on the cookie. The move runs from 0.2 s to 0.7 s, and the scale-up
 		// to 1 starts at 0.5 s.
-		iTween.MoveTo (Obj_1, iTween.Hash ("x", -0.03333952f, "y", -1.066870f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
-		iTween.ScaleTo (Obj_1, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
+		iTween.MoveTo (created_obj, iTween.Hash ("x", -0.03333952f, "y", -1.066870f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
+		iTween.ScaleTo (created_obj, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
 	}
 
 	/// <summary>
@@ -329,11 +329,11 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = Instantiate (star_Array [btn - 1]);
-		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
-		Obj_1.transform.parent = GameObject.Find ("Icing").transform;
-		iTween.MoveTo (Obj_1, iTween.Hash ("x", 0.03333952f, "y", -1.133550f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
-		iTween.ScaleTo (Obj_1, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
+		created_obj = Instantiate (star_Array [btn - 1]);
+		created_obj.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
+		created_obj.transform.parent = GameObject.Find ("Icing").transform;
+		iTween.MoveTo (created_obj, iTween.Hash ("x", 0.03333952f, "y", -1.133550f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
+		iTween.ScaleTo (created_obj, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
 	}
 
 	public void Creat_RoundObj (int btn)
@@ -345,11 +345,11 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = Instantiate (round_Array [btn - 1]);
-		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
-		Obj_1.transform.parent = GameObject.Find ("Icing").transform;
-		iTween.MoveTo (Obj_1, iTween.Hash ("x", 0.06667958f, "y", -1.133550f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
-		iTween.ScaleTo (Obj_1, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
+		created_obj = Instantiate (round_Array [btn - 1]);
+		created_obj.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
+		created_obj.transform.parent = GameObject.Find ("Icing").transform;
+		iTween.MoveTo (created_obj, iTween.Hash ("x", 0.06667958f, "y", -1.133550f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
+		iTween.ScaleTo (created_obj, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
 	}
 
 	public void Creat_CatObj (int btn)
@@ -360,11 +360,11 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = Instantiate (cat_Array [btn - 1]);
-		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
-		Obj_1.transform.parent = GameObject.Find ("Icing").transform;
-		iTween.MoveTo (Obj_1, iTween.Hash ("x", 0.06667903f, "y", -1.166890f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
-		iTween.ScaleTo (Obj_1, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
+		created_obj = Instantiate (cat_Array [btn - 1]);
+		created_obj.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
+		created_obj.transform.parent = GameObject.Find ("Icing").transform;
+		iTween.MoveTo (created_obj, iTween.Hash ("x", 0.06667903f, "y", -1.166890f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
+		iTween.ScaleTo (created_obj, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
 	}
 
 	public void Creat_BeerObj (int btn)
@@ -375,11 +375,11 @@ public class Scene5 : MonoBehaviour
 		GameObject.Find ("Pick_Sound").GetComponent<AudioSource> ().Play ();
 		curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint + offset);
-		Obj_1 = Instantiate (beer_Array [btn - 1]);
-		Obj_1.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
-		Obj_1.transform.parent = GameObject.Find ("Icing").transform;
-		iTween.MoveTo (Obj_1, iTween.Hash ("x", 0.045295830f, "y", -1.036717f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
-		iTween.ScaleTo (Obj_1, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
+		created_obj = Instantiate (beer_Array [btn - 1]);
+		created_obj.transform.position = new Vector3 (curPosition.x, curPosition.y, 0f);
+		created_obj.transform.parent = GameObject.Find ("Icing").transform;
+		iTween.MoveTo (created_obj, iTween.Hash ("x", 0.045295830f, "y", -1.036717f, "time", .5f, "delay", .2f, "easetype", iTween.EaseType.linear));
+		iTween.ScaleTo (created_obj, iTween.Hash ("scale", new Vector3 (1f, 1f, 1f), "time", .5f, "easeType", iTween.EaseType.easeOutBack, "delay", .5f));
 	}
 
 	void next_scene ()
